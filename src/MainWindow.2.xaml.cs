@@ -28,6 +28,10 @@ namespace App
             add { CommandManager.RequerySuggested += value; }
             remove { CommandManager.RequerySuggested -= value; }
         }
+        public bool CanExecute(object parameters)
+        {
+            return m_CondMethod == null || m_CondMethod(parameters);
+        }
         public void Execute(object parameters)
         {
             m_defineFunc(parameters);

@@ -50,6 +50,7 @@ namespace App
             {
                 System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
                 DefaultMarker.Apply(browser, ResourceData.ReadInt32(548) != 0);
+                browser.DocumentCompleted += web_Content_DocumentCompleted;
                 Web = browser;
             }
             InstanceHolder0604.Apply(webHost, Web);
@@ -83,6 +84,7 @@ namespace App
             {
                 System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
                 DefaultMarker.Apply(browser, ResourceData.ReadInt32(628) != 0);
+                browser.DocumentCompleted += web_Content_DocumentCompleted;
                 Web = browser;
             }
             InstanceHolder0604.Apply(webHost, Web);
@@ -117,6 +119,7 @@ namespace App
             {
                 System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
                 DefaultMarker.Apply(browser, ResourceData.ReadInt32(728) != 0);
+                browser.DocumentCompleted += web_Content_DocumentCompleted;
                 Web = browser;
             }
             InstanceHolder0604.Apply(webHost, Web);
@@ -150,6 +153,7 @@ namespace App
             {
                 System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
                 DefaultMarker.Apply(browser, ResourceData.ReadInt32(816) != 0);
+                browser.DocumentCompleted += web_Content_DocumentCompleted;
                 Web = browser;
             }
             InstanceHolder0604.Apply(webHost, Web);

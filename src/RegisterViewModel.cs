@@ -350,6 +350,44 @@ namespace App
         }
 
         /// <summary>
+        /// Handles the id field's lost focus; the argument is not used. Empty text restores the
+        /// placeholder and shows the id message.
+        /// </summary>
+        public void ValidateIdField(string field)
+        {
+            if (userId == String.Empty)
+            {
+                userId = "아이디";
+                idAlreadyCheckMsgVisible = "Visible";
+                isIdChecked = false;
+            }
+            else
+            {
+                idAlreadyCheckMsgVisible = "Hidden";
+                isIdChecked = true;
+            }
+        }
+
+        /// <summary>
+        /// Handles the email code field's lost focus; the argument is not used. Empty text restores
+        /// the placeholder and shows the email message.
+        /// </summary>
+        public void ConfirmEmailCode(string code)
+        {
+            if (emailConfirm == String.Empty)
+            {
+                emailConfirm = "인증번호 입력";
+                emailCheckMsgVisible = "Visible";
+                isEmailConfirmed = false;
+            }
+            else
+            {
+                emailCheckMsgVisible = "Hidden";
+                isEmailConfirmed = true;
+            }
+        }
+
+        /// <summary>
         /// Only restores the placeholder when the field is left empty; it does not change
         /// isEmailConfirmed.
         /// </summary>

@@ -1,0 +1,5 @@
+// Stand-in for the LiveCharts package, which the registry here does not serve.
+// MainWindow only imports its namespace and uses none of its members, so the namespace is all it holds.
+namespace LiveCharts
+{
+}
