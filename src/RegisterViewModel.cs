@@ -449,13 +449,13 @@ namespace App
         {
             bool isFormatCorrect = false;
             // The three lookaheads require a letter, a digit and one of the listed symbols
-            // somewhere in the text. For example, "abc12345!" passes and "abcdefgh" fails for lack
-            // of a digit and a symbol.
-            Regex regex = new Regex("(?=.*[a-zA-Z])(?=.*[0-9])(?=.*[ !\"#$%&'()*+,-./:;<=>?@[\\\\\\]^_`{|}~]).{8,16}");
+            // somewhere in the text, and the anchors hold the whole text to 8~16 characters. For
+            // example, "abc12345!" passes and "abcdefgh" fails for lack of a digit and a symbol.
+            Regex regex = new Regex("^(?=.*[a-zA-Z])(?=.*[0-9])(?=.*[ !\"#$%&'()*+,-./:;<=>?@[\\\\\\]^_`{|}~]).{8,16}$");
             var isMatch = regex.IsMatch(text);
             // This pattern accepts any non-word character, '|' or '_' as the special character, so
             // symbols outside the first list also pass. A match on either pattern is enough.
-            Regex regex2 = new Regex("(?=.*[0-9])(?=.*[A-Za-z])(?=.*[\\W|_]).{8,16}");
+            Regex regex2 = new Regex("^(?=.*[0-9])(?=.*[A-Za-z])(?=.*[\\W|_]).{8,16}$");
             var isMatch2 = regex2.IsMatch(text);
             if (isMatch || isMatch2 == true)
             {
