@@ -6,7 +6,7 @@ using System.Windows.Input;
 namespace App
 {
     /// <summary>
-    /// 알림띄우기2.xaml에 대한 상호 작용 논리
+    /// NoticeWindow.xaml에 대한 상호 작용 논리
     /// </summary>
     public sealed partial class NoticeWindow : Window
     {

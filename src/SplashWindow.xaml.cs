@@ -7,7 +7,7 @@ using TextBox = System.Windows.Controls.TextBox;
 namespace App
 {
     /// <summary>
-    /// ㅎ.xaml에 대한 상호 작용 논리
+    /// SplashWindow.xaml에 대한 상호 작용 논리
     /// </summary>
     public sealed partial class SplashWindow : Window
     {
