@@ -44,30 +44,30 @@ namespace App
             configValue3 = "";
             configValue4 = "";
             configValue5 = "";
-            InstanceHolder1473.Invoke(this);
+            InitializeComponent();
             EnvironmentCheck.Check();
             LoadSettings();
             {
                 System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
-                DefaultMarker.Apply(browser, ResourceData.ReadInt32(548) != 0);
+                browser.ScriptErrorsSuppressed = ResourceData.ReadInt32(548) != 0;
                 browser.DocumentCompleted += web_Content_DocumentCompleted;
                 Web = browser;
             }
-            InstanceHolder0604.Apply(webHost, Web);
+            webHost.Child = Web;
             Win = webHost;
             try {
                 EnvironmentCheck.Check();
-                string format = StateHolder039.Invoke(new object[] {
-                    StringResources.ReadString(1942), Launcher.ExecutableName, StringResources.ReadString(1967), SharedHolder038.Invoke(Launcher.ProxyAddress),
+                string format = string.Concat(new object[] {
+                    StringResources.ReadString(1942), Launcher.ExecutableName, StringResources.ReadString(1967), Launcher.ProxyAddress,
                     StringResources.ReadString(1982), ResourceNames.AppName, StringResources.ReadString(2266), ResourceNames.AppKey
                 });
-                string postData = SharedHolder027.Invoke(format, new object[] {
-                    configValue1, configValue2, configValue3, configValue4, configValue5, Launcher.GetSerialNumber(), ToBase64(SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, 
-                    StringResources.ReadString(2315)), EncodingDefaults.None), ToBase64(StringResources.ReadString(2354), EncodingDefaults.None), ToBase64(SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, 
-                    StringResources.ReadString(2451)), EncodingDefaults.None)
+                string postData = string.Format(format, new object[] {
+                    configValue1, configValue2, configValue3, configValue4, configValue5, Launcher.GetSerialNumber(), ToBase64(ResourceNames.ServerRoot + ResourceNames.AppKey +
+                    StringResources.ReadString(2315)), ToBase64(StringResources.ReadString(2354)), ToBase64(ResourceNames.ServerRoot + ResourceNames.AppKey +
+                    StringResources.ReadString(2451))
                 });
-                byte[] postBytes = InstanceHolder0215.Apply(InstanceHolder1112.Invoke(), postData);
-                OAuthClient.Apply(Web, SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, StringResources.ReadString(2490)), null, postBytes, StringResources.ReadString(2539));
+                byte[] postBytes = Encoding.UTF8.GetBytes(postData);
+                Web.Navigate(ResourceNames.ServerRoot + ResourceNames.AppKey + StringResources.ReadString(2490), null, postBytes, StringResources.ReadString(2539));
             } catch {
             }
         }
@@ -78,31 +78,31 @@ namespace App
             configValue3 = "";
             configValue4 = "";
             configValue5 = "";
-            InstanceHolder1473.Invoke(this);
+            InitializeComponent();
             EnvironmentCheck.Check();
             LoadSettings();
             {
                 System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
-                DefaultMarker.Apply(browser, ResourceData.ReadInt32(628) != 0);
+                browser.ScriptErrorsSuppressed = ResourceData.ReadInt32(628) != 0;
                 browser.DocumentCompleted += web_Content_DocumentCompleted;
                 Web = browser;
             }
-            InstanceHolder0604.Apply(webHost, Web);
+            webHost.Child = Web;
             Win = webHost;
             try {
                 EnvironmentCheck.Check();
-                string format = StateHolder039.Invoke(new object[] {
-                    StringResources.ReadString(1942), Launcher.ExecutableName, StringResources.ReadString(1967), (object)(factor * ResourceData.ReadDouble(652)),
+                string format = string.Concat(new object[] {
+                    StringResources.ReadString(1942), Launcher.ExecutableName, StringResources.ReadString(1967), factor * ResourceData.ReadDouble(652),
                     StringResources.ReadString(2662), Launcher.UserAgent, StringResources.ReadString(2940), ResourceNames.AppName,
                     StringResources.ReadString(2266), ResourceNames.AppKey
                 });
-                string postData = SharedHolder027.Invoke(format, new object[] {
-                    configValue1, configValue2, configValue3, configValue4, configValue5, ResourceNames.ProductCode, ToBase64(SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, 
-                    StringResources.ReadString(2315)), EncodingDefaults.None), ToBase64(StringResources.ReadString(2354), EncodingDefaults.None), ToBase64(SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, 
-                    StringResources.ReadString(2985)), EncodingDefaults.None), (object)code
+                string postData = string.Format(format, new object[] {
+                    configValue1, configValue2, configValue3, configValue4, configValue5, ResourceNames.ProductCode, ToBase64(ResourceNames.ServerRoot + ResourceNames.AppKey +
+                    StringResources.ReadString(2315)), ToBase64(StringResources.ReadString(2354)), ToBase64(ResourceNames.ServerRoot + ResourceNames.AppKey +
+                    StringResources.ReadString(2985)), code
                 });
-                byte[] postBytes = InstanceHolder0215.Apply(InstanceHolder1112.Invoke(), postData);
-                OAuthClient.Apply(Web, SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, StringResources.ReadString(2490)), null, postBytes, StringResources.ReadString(2539));
+                byte[] postBytes = Encoding.UTF8.GetBytes(postData);
+                Web.Navigate(ResourceNames.ServerRoot + ResourceNames.AppKey + StringResources.ReadString(2490), null, postBytes, StringResources.ReadString(2539));
             } catch {
             }
         }
@@ -113,30 +113,30 @@ namespace App
             configValue3 = "";
             configValue4 = "";
             configValue5 = "";
-            InstanceHolder1473.Invoke(this);
+            InitializeComponent();
             EnvironmentCheck.Check();
             LoadSettings();
             {
                 System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
-                DefaultMarker.Apply(browser, ResourceData.ReadInt32(728) != 0);
+                browser.ScriptErrorsSuppressed = ResourceData.ReadInt32(728) != 0;
                 browser.DocumentCompleted += web_Content_DocumentCompleted;
                 Web = browser;
             }
-            InstanceHolder0604.Apply(webHost, Web);
+            webHost.Child = Web;
             Win = webHost;
             try {
                 EnvironmentCheck.Check();
-                string format = StateHolder039.Invoke(new object[] {
-                    StringResources.ReadString(1942), Launcher.ExecutableName, StringResources.ReadString(1967), (object)(factor * ResourceData.ReadDouble(752)),
+                string format = string.Concat(new object[] {
+                    StringResources.ReadString(1942), Launcher.ExecutableName, StringResources.ReadString(1967), factor * ResourceData.ReadDouble(752),
                     StringResources.ReadString(1982), ResourceNames.AppName, StringResources.ReadString(2266), ResourceNames.AppKey
                 });
-                string postData = SharedHolder027.Invoke(format, new object[] {
-                    configValue1, configValue2, configValue3, configValue4, configValue5, InstanceHolder0175.Apply(Launcher.Products), ToBase64(SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, 
-                    StringResources.ReadString(2315)), EncodingDefaults.None), ToBase64(StringResources.ReadString(2354), EncodingDefaults.None), ToBase64(SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, 
-                    StringResources.ReadString(3036)) ?? "", EncodingDefaults.None)
+                string postData = string.Format(format, new object[] {
+                    configValue1, configValue2, configValue3, configValue4, configValue5, InstanceHolder0175.Apply(Launcher.Products), ToBase64(ResourceNames.ServerRoot + ResourceNames.AppKey +
+                    StringResources.ReadString(2315)), ToBase64(StringResources.ReadString(2354)), ToBase64(ResourceNames.ServerRoot + ResourceNames.AppKey +
+                    StringResources.ReadString(3036))
                 });
-                byte[] postBytes = InstanceHolder0215.Apply(InstanceHolder1112.Invoke(), postData);
-                OAuthClient.Apply(Web, SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, StringResources.ReadString(2490)), null, postBytes, StringResources.ReadString(2539));
+                byte[] postBytes = Encoding.UTF8.GetBytes(postData);
+                Web.Navigate(ResourceNames.ServerRoot + ResourceNames.AppKey + StringResources.ReadString(2490), null, postBytes, StringResources.ReadString(2539));
             } catch {
             }
         }
@@ -147,31 +147,31 @@ namespace App
             configValue3 = "";
             configValue4 = "";
             configValue5 = "";
-            InstanceHolder1473.Invoke(this);
+            InitializeComponent();
             EnvironmentCheck.Check();
             LoadSettings();
             {
                 System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
-                DefaultMarker.Apply(browser, ResourceData.ReadInt32(816) != 0);
+                browser.ScriptErrorsSuppressed = ResourceData.ReadInt32(816) != 0;
                 browser.DocumentCompleted += web_Content_DocumentCompleted;
                 Web = browser;
             }
-            InstanceHolder0604.Apply(webHost, Web);
+            webHost.Child = Web;
             Win = webHost;
             try {
                 EnvironmentCheck.Check();
-                string format = StateHolder039.Invoke(new object[] {
-                    StringResources.ReadString(1942), Launcher.ExecutableName, StringResources.ReadString(1967), (object)(factor * ResourceData.ReadDouble(840)),
+                string format = string.Concat(new object[] {
+                    StringResources.ReadString(1942), Launcher.ExecutableName, StringResources.ReadString(1967), factor * ResourceData.ReadDouble(840),
                     StringResources.ReadString(1982), ResourceNames.AppName, StringResources.ReadString(2266), ResourceNames.AppKey,
                     StringResources.ReadString(3083), Launcher.UserAgent, StringResources.ReadString(3094)
                 });
-                string postData = SharedHolder027.Invoke(format, new object[] {
-                    configValue1, configValue2, configValue3, configValue4, configValue5, ResourceNames.ProductCode, ToBase64(SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, 
-                    StringResources.ReadString(3123)), EncodingDefaults.None), ToBase64(StringResources.ReadString(2354), EncodingDefaults.None), ToBase64(SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, 
-                    StringResources.ReadString(3190)), EncodingDefaults.None), StateHolder048.Invoke(ref code)
+                string postData = string.Format(format, new object[] {
+                    configValue1, configValue2, configValue3, configValue4, configValue5, ResourceNames.ProductCode, ToBase64(ResourceNames.ServerRoot + ResourceNames.AppKey +
+                    StringResources.ReadString(3123)), ToBase64(StringResources.ReadString(2354)), ToBase64(ResourceNames.ServerRoot + ResourceNames.AppKey +
+                    StringResources.ReadString(3190)), code
                 });
-                byte[] postBytes = InstanceHolder0215.Apply(InstanceHolder1112.Invoke(), postData);
-                OAuthClient.Apply(Web, SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, StringResources.ReadString(3247)), null, postBytes, StringResources.ReadString(2539));
+                byte[] postBytes = Encoding.UTF8.GetBytes(postData);
+                Web.Navigate(ResourceNames.ServerRoot + ResourceNames.AppKey + StringResources.ReadString(3247), null, postBytes, StringResources.ReadString(2539));
             } catch {
             }
         }
@@ -182,38 +182,37 @@ namespace App
 
         #endregion
         public string ToBase64(string text, System.Text.Encoding encoding = null) {
-            if((object)encoding == (object)EncodingDefaults.None) encoding = InstanceHolder1112.Invoke();
-            byte[] bytes = InstanceHolder0215.Apply(encoding, text);
-            return InstanceHolder0422.Invoke(bytes);
+            if(encoding == null) encoding = Encoding.UTF8;
+            return Convert.ToBase64String(encoding.GetBytes(text));
         }
         private void web_Content_DocumentCompleted(object sender, System.Windows.Forms.WebBrowserDocumentCompletedEventArgs e) {
-            string address = InstanceHolder054.Apply(StateHolder106.Apply(Web));
-            if(KeyRotator.Apply(address, StringResources.ReadString(1583))) {
+            string address = Web.Url.ToString();
+            if(address.Contains(StringResources.ReadString(1583))) {
                 Launcher.ShowMessage("", StringResources.ReadString(1638), null, null, ResourceData.ReadInt32(524));
             }
         }
         private void LoadSettings() {
-            string settingsUrl = SharedHolder050.Invoke(ResourceNames.ServerRoot, ResourceNames.AppKey, ResourceNames.SettingsPath);
-            System.Collections.Generic.Dictionary<string, string> headers = StateHolder109.Invoke();
-            IconCache.Apply(headers, StringResources.ReadString(1663), StringResources.ReadString(1682));
-            IconCache.Apply(headers, StringResources.ReadString(1709), ResourceNames.AppKey);
-            IconCache.Apply(headers, StringResources.ReadString(1724), StringResources.ReadString(1747));
-            IconCache.Apply(headers, StringResources.ReadString(1752), ResourceNames.AppName);
-            IconCache.Apply(headers, StringResources.ReadString(1763), InstanceHolder0175.Apply(Launcher.Products));
-            string response = HttpRequestSender.Send(headers, settingsUrl, (string)null, (System.Net.CookieContainer)null, InstanceHolder1112.Invoke());
-            Newtonsoft.Json.Linq.JObject json = SharedHolder089.Invoke(response);
-            configValue1 = JobScheduler.Invoke(InstanceHolder020.Apply(json, StringResources.ReadString(1788)));
-            configValue2 = JobScheduler.Invoke(InstanceHolder020.Apply(json, StringResources.ReadString(1797)));
-            configValue3 = JobScheduler.Invoke(InstanceHolder020.Apply(json, StringResources.ReadString(1808)));
-            configValue4 = JobScheduler.Invoke(InstanceHolder020.Apply(json, StringResources.ReadString(1821)));
-            configValue5 = JobScheduler.Invoke(InstanceHolder020.Apply(json, StringResources.ReadString(1836)));
+            string settingsUrl = ResourceNames.ServerRoot + ResourceNames.AppKey + ResourceNames.SettingsPath;
+            System.Collections.Generic.Dictionary<string, string> headers = new System.Collections.Generic.Dictionary<string, string>();
+            headers[StringResources.ReadString(1663)] = StringResources.ReadString(1682);
+            headers[StringResources.ReadString(1709)] = ResourceNames.AppKey;
+            headers[StringResources.ReadString(1724)] = StringResources.ReadString(1747);
+            headers[StringResources.ReadString(1752)] = ResourceNames.AppName;
+            headers[StringResources.ReadString(1763)] = InstanceHolder0175.Apply(Launcher.Products);
+            string response = HttpRequestSender.Send(headers, settingsUrl, null, null, Encoding.UTF8);
+            Newtonsoft.Json.Linq.JObject json = JObject.Parse(response);
+            configValue1 = json[StringResources.ReadString(1788)]?.ToString() ?? string.Empty;
+            configValue2 = json[StringResources.ReadString(1797)]?.ToString() ?? string.Empty;
+            configValue3 = json[StringResources.ReadString(1808)]?.ToString() ?? string.Empty;
+            configValue4 = json[StringResources.ReadString(1821)]?.ToString() ?? string.Empty;
+            configValue5 = json[StringResources.ReadString(1836)]?.ToString() ?? string.Empty;
         }
         private void Button_Click(object sender, System.Windows.RoutedEventArgs e) {
-            StateHolder022.Invoke(this);
+            this.Close();
         }
 
         private void Button_Click_1(object sender, System.Windows.RoutedEventArgs e) {
-            StateHolder022.Invoke(this);
+            this.Close();
         }
 
         [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
@@ -223,8 +222,8 @@ namespace App
                 return;
             }
             contentLoaded = ResourceData.ReadInt32(528) != 0;
-            System.Uri resourceLocator = InstanceHolder1204.Invoke(StringResources.ReadString(1845), (System.UriKind)ResourceData.ReadInt32(532));
-            SharedHolder054.Invoke(this, resourceLocator);
+            System.Uri resourceLocator = new System.Uri(StringResources.ReadString(1845), (System.UriKind)ResourceData.ReadInt32(532));
+            System.Windows.Application.LoadComponent(this, resourceLocator);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -232,11 +231,11 @@ namespace App
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
         void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
             if(connectionId == ResourceData.ReadInt32(536)) {
-                BackupScheduler.Apply(ButtonCaster.AsButton(target), new System.Windows.RoutedEventHandler(Button_Click_1));
+                ((System.Windows.Controls.Button)target).Click += new System.Windows.RoutedEventHandler(Button_Click_1);
                 return;
             }
             if(connectionId == ResourceData.ReadInt32(540)) {
-                this.webHost = WindowsFormsHostCaster.AsWindowsFormsHost(target);
+                this.webHost = (System.Windows.Forms.Integration.WindowsFormsHost)target;
                 return;
             }
             this.contentLoaded = ResourceData.ReadInt32(544) != 0;

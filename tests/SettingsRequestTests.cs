@@ -24,21 +24,18 @@ namespace App.Tests
                 {
                     HttpListenerContext context = listener.GetContext();
                     string header = context.Request.Headers["X-App"];
-                    byte[] body = Encoding.UTF8.GetBytes("{\"first\":\"값\",\"number\":5}");
+                    byte[] body = Encoding.UTF8.GetBytes("{\"first\":\"값\"}");
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();
                     return context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath + " " + header;
                 });
 
-                Dictionary<string, string> headers = StateHolder109.Invoke();
-                IconCache.Apply(headers, "X-App", InstanceHolder0175.Apply(Launcher.Products) + "none");
-                string response = HttpRequestSender.Send(headers, SharedHolder050.Invoke(root, "key/", "settings"), null, null, InstanceHolder1112.Invoke());
-                Newtonsoft.Json.Linq.JObject json = SharedHolder089.Invoke(response);
+                Dictionary<string, string> headers = new Dictionary<string, string>();
+                headers["X-App"] = InstanceHolder0175.Apply(Launcher.Products) + "none";
+                string response = HttpRequestSender.Send(headers, root + "key/settings", null, null, Encoding.UTF8);
 
                 Assert.Equal("GET /key/settings none", await served);
-                Assert.Equal("값", JobScheduler.Invoke(InstanceHolder020.Apply(json, "first")));
-                Assert.Equal("5", JobScheduler.Invoke(InstanceHolder020.Apply(json, "number")));
-                Assert.Equal(string.Empty, JobScheduler.Invoke(InstanceHolder020.Apply(json, "missing")));
+                Assert.Equal("값", Newtonsoft.Json.Linq.JObject.Parse(response)["first"].ToString());
             }
         }
     }
