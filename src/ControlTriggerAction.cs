@@ -18,7 +18,7 @@ namespace App
         {
             if (this.Target == null)
             {
-                InstanceHolder093.Invoke(StringResources.ReadString(16443));
+                MessageBox.Show(StringResources.ReadString(16443));
             }
             else
             {

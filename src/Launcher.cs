@@ -84,12 +84,4 @@ namespace App
         [DllImport("urlmon.dll", CharSet = CharSet.Ansi)]
         private static extern int ObtainUserAgentString(int option, StringBuilder userAgent, ref int size);
     }
-
-    public static class WindowHolder
-    {
-        /// <summary>
-        /// The program's main window, owner of the prompts.
-        /// </summary>
-        public static Window Window => Application.Current.MainWindow;
-    }
 }

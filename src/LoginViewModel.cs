@@ -40,7 +40,7 @@ namespace App
 
         public void SignIn(string id)
         {
-            StateHolder063.Invoke(this, InstanceHolder1172.Invoke(id, StringResources.ReadString(16440)));
+            userId = id + StringResources.ReadString(16440);
         }
 
         public LoginViewModel(INavigator navigator)

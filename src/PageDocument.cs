@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace App {
     public sealed class PageDocument : ObservableBase {
         private int index = ResourceData.ReadInt32(8920);
-        private PageHeader headData = HeaderDefaults.Default;
+        private PageHeader headData = new PageHeader();
         private string content = string.Empty;
         private List<string> contents = new List<string>();
 

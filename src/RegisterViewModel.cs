@@ -405,7 +405,7 @@ namespace App
         /// </summary>
         public void SubmitSignUp()
         {
-            Launcher.ShowConfirm("", "저장 하지 않고 닫으시겠습니까?", null, WindowHolder.Window);
+            Launcher.ShowConfirm("", "저장 하지 않고 닫으시겠습니까?", null, System.Windows.Application.Current.MainWindow);
             if (Launcher.UpdateRequired == false) { return; }
             IndexBuilder.onScreenChangeClick(view, IndexBuilder.Screen_SignIn);
         }
