@@ -23,7 +23,7 @@ namespace App
         /// <summary>
         /// The answer to the last ShowConfirm: true when the user chose Yes.
         /// </summary>
-        public static bool UpdateRequired { get; private set; }
+        public static bool Confirmed { get; private set; }
 
         public static string ExecutableName => Process.GetCurrentProcess().MainModule.ModuleName;
 
@@ -65,7 +65,7 @@ namespace App
 
         public static void ShowConfirm(string title, string text, object buttons, Window owner)
         {
-            UpdateRequired = MessageBox.Show(owner, text, title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+            Confirmed = MessageBox.Show(owner, text, title, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
         }
 
         public static void ShowMessage(string title, string text, object buttons, object owner, int icon)
@@ -76,7 +76,7 @@ namespace App
         /// <summary>
         /// Shows the guidance that NoticeWindow hands on before it closes.
         /// </summary>
-        public static void ApplyCommandLineArgs(string text)
+        public static void ShowGuidance(string text)
         {
             MessageBox.Show(text);
         }

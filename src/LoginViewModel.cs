@@ -62,7 +62,7 @@ namespace App
 
         public void NavigateToMain()
         {
-            IndexBuilder.Call(navigator, ResourceData.ReadInt32(6372));
+            navigator.ShowScreen(ResourceData.ReadInt32(6372));
         }
         /// <summary>
         /// The command parameter is ignored.

@@ -23,11 +23,11 @@ namespace App
             this.Close();
         }
 
-        private void IMG_CLOSE_MouseLeftButtonDown1(object sender, MouseButtonEventArgs e)
+        private void ButtonBorder_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // The guidance goes to the launcher before Close. This text is repeated word for word
             // in Window_KeyDown, so edit both together.
-            Launcher.ApplyCommandLineArgs("자신의 쿠키URL을 자동으로 가져오시려면..." +
+            Launcher.ShowGuidance("자신의 쿠키URL을 자동으로 가져오시려면..." +
                 "\r\n1. 확장 프로그램에서 [쿠키 가져오기] 버튼을 클릭해주세요." +
                         "\r\n2. 그럼 쿠키 URL 추출기가 실행될겁니다." +
                         "\r\n3. 확장 프로그램을 실행해준 뒤 이 자리로 돌아와서" +
@@ -37,10 +37,10 @@ namespace App
             this.Close();
         }
 
-        private void IMG_CLOSE_MouseLeftButtonDown2(object sender, MouseButtonEventArgs e)
+        private void SecondaryBorder_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // This text differs from the first choice only in the opening line and step 2.
-            Launcher.ApplyCommandLineArgs("그럼 쿠키를 자동으로 가져오시려면..." +
+            Launcher.ShowGuidance("그럼 쿠키를 자동으로 가져오시려면..." +
                   "\r\n1. 확장 프로그램에서 [쿠키 가져오기] 버튼을 클릭해주세요." +
                   "\r\n2. 그럼 쿠키 추출기가 실행될겁니다." +
                   "\r\n3. 확장 프로그램을 실행해준 뒤 이 자리로 돌아와서" +
@@ -56,7 +56,7 @@ namespace App
             {
                 // Escape and Enter act like the first choice and pass the same guidance before
                 // closing. Other keys do nothing.
-                Launcher.ApplyCommandLineArgs("자신의 쿠키URL을 자동으로 가져오시려면..." +
+                Launcher.ShowGuidance("자신의 쿠키URL을 자동으로 가져오시려면..." +
              "\r\n1. 확장 프로그램에서 [쿠키 가져오기] 버튼을 클릭해주세요." +
              "\r\n2. 그럼 쿠키 URL 추출기가 실행될겁니다." +
              "\r\n3. 확장 프로그램을 실행해준 뒤 이 자리로 돌아와서" +

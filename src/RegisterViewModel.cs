@@ -6,7 +6,7 @@ namespace App
 {
     public sealed partial class RegisterViewModel : ObservableBase, INamed
     {
-        public INavigator view;
+        public INavigator navigator;
         public string Name => "signUp";
 
         private string _userId;
@@ -200,46 +200,46 @@ namespace App
         /// <summary>
         /// Commands are built on first access and the same instance is returned after that.
         /// </summary>
-        public ICommand CancelCommand => _CancelCommand ?? (_CancelCommand = new RelayCommand(p => SubmitSignUp()));
+        public ICommand CancelCommand => _CancelCommand ?? (_CancelCommand = new RelayCommand(p => CancelSignUp()));
 
         private ICommand _IdLostFocusCommand;
         public ICommand IdLostFocusCommand => _IdLostFocusCommand ?? (_IdLostFocusCommand = new RelayCommand(p => ValidateIdField("idCheck")));
 
         private ICommand _IdFocusCommand;
-        public ICommand IdFocusCommand => _IdFocusCommand ?? (_IdFocusCommand = new RelayCommand(p => ValidateField("id")));
+        public ICommand IdFocusCommand => _IdFocusCommand ?? (_IdFocusCommand = new RelayCommand(p => ClearPlaceholder("id")));
 
         private ICommand _PwdLostFocusCommand;
         public ICommand PwdLostFocusCommand => _PwdLostFocusCommand ?? (_PwdLostFocusCommand = new RelayCommand(p => ValidatePasswordField("")));
 
         private ICommand _PwdFocusCommand;
-        public ICommand PwdFocusCommand => _PwdFocusCommand ?? (_PwdFocusCommand = new RelayCommand(p => ValidateField("pwd")));
+        public ICommand PwdFocusCommand => _PwdFocusCommand ?? (_PwdFocusCommand = new RelayCommand(p => ClearPlaceholder("pwd")));
 
         private ICommand _PwdConfirmLostFocusCommand;
         public ICommand PwdConfirmLostFocusCommand => _PwdConfirmLostFocusCommand ?? (_PwdConfirmLostFocusCommand = new RelayCommand(p => ValidatePasswordField("Not Empty")));
 
         private ICommand _PwdConfirmFocusCommand;
-        public ICommand PwdConfirmFocusCommand => _PwdConfirmFocusCommand ?? (_PwdConfirmFocusCommand = new RelayCommand(p => ValidateField("pwdConfirm")));
+        public ICommand PwdConfirmFocusCommand => _PwdConfirmFocusCommand ?? (_PwdConfirmFocusCommand = new RelayCommand(p => ClearPlaceholder("pwdConfirm")));
 
         private ICommand _NameLostFocusCommand;
         public ICommand NameLostFocusCommand => _NameLostFocusCommand ?? (_NameLostFocusCommand = new RelayCommand(p => ValidateNameField()));
 
         private ICommand _NameFocusCommand;
-        public ICommand NameFocusCommand => _NameFocusCommand ?? (_NameFocusCommand = new RelayCommand(p => ValidateField("name")));
+        public ICommand NameFocusCommand => _NameFocusCommand ?? (_NameFocusCommand = new RelayCommand(p => ClearPlaceholder("name")));
 
         private ICommand _EmailLostFocusCommand;
-        public ICommand EmailLostFocusCommand => _EmailLostFocusCommand ?? (_EmailLostFocusCommand = new RelayCommand(p => CheckEmailAvailability()));
+        public ICommand EmailLostFocusCommand => _EmailLostFocusCommand ?? (_EmailLostFocusCommand = new RelayCommand(p => RestoreEmailPlaceholder()));
 
         private ICommand _EmailFocusCommand;
-        public ICommand EmailFocusCommand => _EmailFocusCommand ?? (_EmailFocusCommand = new RelayCommand(p => ValidateField("email")));
+        public ICommand EmailFocusCommand => _EmailFocusCommand ?? (_EmailFocusCommand = new RelayCommand(p => ClearPlaceholder("email")));
 
         private ICommand _emailConfirmLostFocusCommand;
         public ICommand emailConfirmLostFocusCommand => _emailConfirmLostFocusCommand ?? (_emailConfirmLostFocusCommand = new RelayCommand(p => ConfirmEmailCode("")));
 
         private ICommand _PhoneNumLostFocusCommand;
-        public ICommand PhoneNumLostFocusCommand => _PhoneNumLostFocusCommand ?? (_PhoneNumLostFocusCommand = new RelayCommand(p => CheckIdAvailability()));
+        public ICommand PhoneNumLostFocusCommand => _PhoneNumLostFocusCommand ?? (_PhoneNumLostFocusCommand = new RelayCommand(p => ValidatePhoneNumField()));
 
         private ICommand _PhoneNumFocusCommand;
-        public ICommand PhoneNumFocusCommand => _PhoneNumFocusCommand ?? (_PhoneNumFocusCommand = new RelayCommand(p => ValidateField("phoneNum")));
+        public ICommand PhoneNumFocusCommand => _PhoneNumFocusCommand ?? (_PhoneNumFocusCommand = new RelayCommand(p => ClearPlaceholder("phoneNum")));
 
         private ICommand _SignOkCommand;
         public ICommand SignOkCommand => _SignOkCommand ?? (_SignOkCommand = new RelayCommand(p => CloseWindow()));
@@ -262,9 +262,9 @@ namespace App
         /// clears it only on an exact match and the lost-focus handlers restore it when empty, so
         /// these strings must stay identical in all three places.
         /// </summary>
-        public RegisterViewModel(INavigator d)
+        public RegisterViewModel(INavigator navigator)
         {
-            view = d;
+            this.navigator = navigator;
             userId = "아이디";
             idCheckMsg = "성명";
             userPwd = "비밀번호";
@@ -280,7 +280,7 @@ namespace App
 
         public void CloseWindow()
         {
-            IndexBuilder.onScreenChangeClick(view, IndexBuilder.Screen_SignIn);
+            navigator.ShowScreen(ScreenNavigator.Screen_SignIn);
         }
 
         /// <summary>
@@ -333,7 +333,7 @@ namespace App
         /// Handles the phone field's lost focus. Any non-empty text is accepted here without a
         /// format check; empty text restores the placeholder and shows the hyphen hint.
         /// </summary>
-        public void CheckIdAvailability()
+        public void ValidatePhoneNumField()
         {
             if (userPhoneNum == String.Empty)
             {
@@ -391,7 +391,7 @@ namespace App
         /// Only restores the placeholder when the field is left empty; it does not change
         /// isEmailConfirmed.
         /// </summary>
-        public void CheckEmailAvailability()
+        public void RestoreEmailPlaceholder()
         {
             if (userEmail == String.Empty)
             {
@@ -400,21 +400,21 @@ namespace App
         }
 
         /// <summary>
-        /// Navigation back to sign-in happens only when Launcher.UpdateRequired is true, read right
+        /// Navigation back to sign-in happens only when Launcher.Confirmed is true, read right
         /// after the confirm prompt.
         /// </summary>
-        public void SubmitSignUp()
+        public void CancelSignUp()
         {
             Launcher.ShowConfirm("", "저장 하지 않고 닫으시겠습니까?", null, System.Windows.Application.Current.MainWindow);
-            if (Launcher.UpdateRequired == false) { return; }
-            IndexBuilder.onScreenChangeClick(view, IndexBuilder.Screen_SignIn);
+            if (Launcher.Confirmed == false) { return; }
+            navigator.ShowScreen(ScreenNavigator.Screen_SignIn);
         }
 
         /// <summary>
         /// Called on focus. Clears a field only while it still holds its own placeholder, so text
         /// the user typed is kept.
         /// </summary>
-        public void ValidateField(string field)
+        public void ClearPlaceholder(string field)
         {
             switch (field)
             {

@@ -7,30 +7,17 @@ namespace App
         void ShowScreen(int index);
     }
 
-    public static class IndexBuilder
-    {
-        /// <summary>
-        /// Index of the sign-in screen, the first of ScreenNavigator.Screens.
-        /// </summary>
-        public const int Screen_SignIn = 0;
-
-        public static void Call(INavigator navigator, int index)
-        {
-            navigator.ShowScreen(index);
-        }
-
-        public static void onScreenChangeClick(INavigator navigator, int index)
-        {
-            Call(navigator, index);
-        }
-    }
-
     /// <summary>
     /// Holds the program's screens, which MainWindow shows headed by their Name, and the index of
     /// the one shown.
     /// </summary>
     public sealed class ScreenNavigator : ObservableBase, INavigator
     {
+        /// <summary>
+        /// Index of the sign-in screen, the first of Screens.
+        /// </summary>
+        public const int Screen_SignIn = 0;
+
         private int currentScreen;
 
         public ScreenNavigator()

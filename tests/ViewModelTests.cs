@@ -39,7 +39,7 @@ namespace App.Tests
             RegisterViewModel register = (RegisterViewModel)navigator.Screens[1];
             Assert.True(register.SignOkCommand.CanExecute(null));
             register.SignOkCommand.Execute(null);
-            Assert.Equal(IndexBuilder.Screen_SignIn, navigator.CurrentScreen);
+            Assert.Equal(ScreenNavigator.Screen_SignIn, navigator.CurrentScreen);
         }
 
         [Fact]
@@ -53,7 +53,7 @@ namespace App.Tests
             Assert.Equal("아이디", register.userId);
             Assert.Equal("Visible", register.idAlreadyCheckMsgVisible);
 
-            register.ValidateField("emailConfirm");
+            register.ClearPlaceholder("emailConfirm");
             register.emailConfirmLostFocusCommand.Execute(null);
             Assert.Equal("인증번호 입력", register.emailConfirm);
             Assert.Equal("Visible", register.emailCheckMsgVisible);
