@@ -47,12 +47,9 @@ namespace App
             InitializeComponent();
             EnvironmentCheck.Check();
             LoadSettings();
-            {
-                System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
-                browser.ScriptErrorsSuppressed = ResourceData.ReadInt32(548) != 0;
-                browser.DocumentCompleted += web_Content_DocumentCompleted;
-                Web = browser;
-            }
+            Web = new System.Windows.Forms.WebBrowser();
+            Web.ScriptErrorsSuppressed = ResourceData.ReadInt32(548) != 0;
+            Web.DocumentCompleted += web_Content_DocumentCompleted;
             webHost.Child = Web;
             Win = webHost;
             try {
@@ -81,12 +78,9 @@ namespace App
             InitializeComponent();
             EnvironmentCheck.Check();
             LoadSettings();
-            {
-                System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
-                browser.ScriptErrorsSuppressed = ResourceData.ReadInt32(628) != 0;
-                browser.DocumentCompleted += web_Content_DocumentCompleted;
-                Web = browser;
-            }
+            Web = new System.Windows.Forms.WebBrowser();
+            Web.ScriptErrorsSuppressed = ResourceData.ReadInt32(628) != 0;
+            Web.DocumentCompleted += web_Content_DocumentCompleted;
             webHost.Child = Web;
             Win = webHost;
             try {
@@ -116,12 +110,9 @@ namespace App
             InitializeComponent();
             EnvironmentCheck.Check();
             LoadSettings();
-            {
-                System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
-                browser.ScriptErrorsSuppressed = ResourceData.ReadInt32(728) != 0;
-                browser.DocumentCompleted += web_Content_DocumentCompleted;
-                Web = browser;
-            }
+            Web = new System.Windows.Forms.WebBrowser();
+            Web.ScriptErrorsSuppressed = ResourceData.ReadInt32(728) != 0;
+            Web.DocumentCompleted += web_Content_DocumentCompleted;
             webHost.Child = Web;
             Win = webHost;
             try {
@@ -150,12 +141,9 @@ namespace App
             InitializeComponent();
             EnvironmentCheck.Check();
             LoadSettings();
-            {
-                System.Windows.Forms.WebBrowser browser = new System.Windows.Forms.WebBrowser();
-                browser.ScriptErrorsSuppressed = ResourceData.ReadInt32(816) != 0;
-                browser.DocumentCompleted += web_Content_DocumentCompleted;
-                Web = browser;
-            }
+            Web = new System.Windows.Forms.WebBrowser();
+            Web.ScriptErrorsSuppressed = ResourceData.ReadInt32(816) != 0;
+            Web.DocumentCompleted += web_Content_DocumentCompleted;
             webHost.Child = Web;
             Win = webHost;
             try {
